@@ -48,6 +48,7 @@ namespace fentero.Controllers
         public async Task<ActionResult<Card>> GetCard(int id)
         {
             var card = await _context.Cards.Where(s => s.PlayerGameId == id).FirstOrDefaultAsync();
+            if (card == null) return NotFound();
             var numbers = await _context.Numbers.Where(s => s.CardId == card.Id).ToListAsync();
             card.Numbers = numbers;
             return card;
