@@ -31,7 +31,7 @@ namespace fentero.Controllers
                 .Select(s => s.UserId)
                 .ToListAsync();
 
-            var users = await _context.Users
+            return await _context.Users
                 .Where(u => userIds.Contains(u.Id))
                 .Select(u => new UserDTO
                 {
@@ -41,7 +41,6 @@ namespace fentero.Controllers
                     RoleId = u.RoleId
                 })
                 .ToListAsync();
-            return users;
         }
 
         [HttpGet("card/{id}")]
@@ -49,8 +48,7 @@ namespace fentero.Controllers
         {
             var card = await _context.Cards.Where(s => s.PlayerGameId == id).FirstOrDefaultAsync();
             if (card == null) return NotFound();
-            var numbers = await _context.Numbers.Where(s => s.CardId == card.Id).ToListAsync();
-            card.Numbers = numbers;
+            card.Numbers = await _context.Numbers.Where(s => s.CardId == card.Id).ToListAsync();
             return card;
         }
 
